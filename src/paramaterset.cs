@@ -405,7 +405,7 @@ namespace baseclass
             else//个位，5块舍入
             {
                 ps = System.Math.Truncate(d);
-                if ((ps / 10) > ToFixed(ps / 10, 0) + 0.5)
+                if ((ps / 10) >= ToFixed(ps / 10, 0) + 0.5)
                 {
                     return (ToFixed(ps / 10, 0) + 0.5) * 10;
                 }

@@ -34,6 +34,7 @@ namespace tests
         {
             Assert.Equal(125, paramaterset.setjine(127, 0));
             Assert.Equal(120, paramaterset.setjine(123, 0));
+            Assert.Equal(125, paramaterset.setjine(125, 0));
             Assert.Equal(12.35, paramaterset.setjine(12.37, 2), 10);
             Assert.Equal(12.3, paramaterset.setjine(12.34, 2), 10);
             Assert.Equal(12.5, paramaterset.setjine(12.5, 1), 10);
