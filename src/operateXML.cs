@@ -548,9 +548,8 @@ namespace baseclass
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
             XmlNode xmlnode = doc.DocumentElement;
-            // strflag stays "" when the root has no children, so on an empty file neither branch
-            // below adds an entry.
-            string strflag = "";
+            // strflag starts as "no", so a kind is added also when the root has no children.
+            string strflag = "no";
             for (int i = 0; i < xmlnode.ChildNodes.Count; i++)
             {
                 if (xmlnode.ChildNodes[i].Attributes["kind"].Value.ToString().Trim() == gbkind.Trim())
@@ -561,8 +560,7 @@ namespace baseclass
                 else
                     strflag = "no";
             }
-            // "no" is only left when the last child checked did not match, which means no child
-            // had this kind.
+            // "no" means no child had this kind.
             if (strflag == "no")
             {
                 delete_node_new(path, gbkind);

@@ -111,6 +111,8 @@ namespace tests
             Assert.False(operateXML.xmlnode_exist_new(path, "皮重"));
             operateXML.delall_node(path);
             Assert.Empty(rows(operateXML.get_table_bdkind(path)));
+            operateXML.mod_xmlnode(path, "毛重", "F1");
+            Assert.Equal("F1", operateXML.get_bdgs(path, "毛重"));
         }
 
         [Fact]
