@@ -381,6 +381,9 @@ namespace baseclass
         {
             if (xmlfile_exist(path))
             {
+                // As in insert_node, an earlier size of this kind is removed first, so the new one
+                // replaces it and readsize reads it back.
+                delete_node_new(path, gbkind);
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path);
                 XmlNode xmlnode = doc.DocumentElement;

@@ -227,13 +227,15 @@ namespace baseclass
             double nvar_temp = System.Math.Pow(10, s);
             // For negative input the fraction is negative, so Ceiling moves it toward zero.
             // Example: -3.149 with s=2 gives -3 + Ceiling(-14.9)/100 = -3.14.
+            // The fraction is scaled in decimal, where 12.35 stays exact, so Floor loses no unit
+            // to binary error.
             if (d < 0)
             {
-                return System.Math.Truncate(d) + System.Math.Ceiling((d - System.Math.Truncate(d)) * nvar_temp) / nvar_temp;
+                return System.Math.Truncate(d) + (double)(System.Math.Ceiling(((decimal)d - System.Math.Truncate((decimal)d)) * (decimal)nvar_temp) / (decimal)nvar_temp);
             }
             else
             {
-                return System.Math.Truncate(d) + System.Math.Floor((d - System.Math.Truncate(d)) * nvar_temp) / nvar_temp;
+                return System.Math.Truncate(d) + (double)(System.Math.Floor(((decimal)d - System.Math.Truncate((decimal)d)) * (decimal)nvar_temp) / (decimal)nvar_temp);
             }
 
         }
@@ -390,10 +392,11 @@ namespace baseclass
             }
             // Takes the value cut to s-1 decimals and adds the half step only if that does not go
             // past the value cut to s decimals. Example: s=2, 12.37 gives 12.3 + 0.05 = 12.35;
-            // 12.34 gives 12.3, because 12.35 > 12.34.
+            // 12.34 gives 12.3, because 12.35 > 12.34. The sides are compared in decimal, so
+            // 12.35 keeps its step although 12.3 + 0.05 is a little above 12.35 in double.
             if (s > 0)
             {
-                if (ToFixed(d, s - 1) + vnpdl > ToFixed(d, s))
+                if ((decimal)(ToFixed(d, s - 1) + vnpdl) > (decimal)ToFixed(d, s))
                 {
                     return ToFixed(d, s - 1);
                 }
@@ -461,7 +464,7 @@ namespace baseclass
                 cnt15 = Convert.ToInt32(System.IO.Path.GetFileName(logname[0]).Substring(0, 8));
                 if (logname.Length > 15)
                 {
-                    for (int i = 0; i < logname.Length - 1; i++)
+                    for (int i = 0; i < logname.Length; i++)
                     {
                         cntx = Convert.ToInt32(System.IO.Path.GetFileName(logname[i]).Substring(0, 8));
                         if (cntx < cnt15)

@@ -135,6 +135,8 @@ namespace tests
             string path = file("size.xml", "<sizes/>");
             operateXML.writesize(path, "毛重", "800", "600");
             Assert.Equal(new[] { "800", "600" }, operateXML.readsize(path, " 毛重"));
+            operateXML.writesize(path, "毛重", "1024", "768");
+            Assert.Equal(new[] { "1024", "768" }, operateXML.readsize(path, "毛重"));
             Assert.Equal(new string[] { null, null }, operateXML.readsize(path, "皮重"));
         }
     }

@@ -22,6 +22,7 @@ namespace tests
                 Assert.Equal(12.34, paramaterset.setjingdu(12.3456, 2));
                 Assert.Equal("12.34", paramaterset.setjingdu("12.3456", 2));
                 Assert.Equal(12.34m, paramaterset.setjingdu(12.3456m, 2));
+                Assert.Equal(12.35, paramaterset.setjingdu(12.35, 2));
             }
             finally
             {
@@ -37,6 +38,7 @@ namespace tests
             Assert.Equal(125, paramaterset.setjine(125, 0));
             Assert.Equal(12.35, paramaterset.setjine(12.37, 2), 10);
             Assert.Equal(12.3, paramaterset.setjine(12.34, 2), 10);
+            Assert.Equal(12.35, paramaterset.setjine(12.35, 2), 10);
             Assert.Equal(12.5, paramaterset.setjine(12.5, 1), 10);
             Assert.Equal(12.37, paramaterset.setjine(12.37, 4));
             Assert.Equal(12.37, paramaterset.setjine(12.37, -1));
