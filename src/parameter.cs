@@ -88,14 +88,10 @@ namespace baseclass
             int b;
             int g;
             int r;
-            Color co;
-            b = i_color & 0xff;
+            r = i_color & 0xff;
             g = (i_color >> 8) & 0xff;
-            r = (i_color >> 16) & 0xff;
-            // Color.FromArgb takes (red, green, blue), so the variable named b is passed as red.
-            // This swap is what makes the low byte red.
-            co = Color.FromArgb(b, g, r);
-            return co;
+            b = (i_color >> 16) & 0xff;
+            return Color.FromArgb(r, g, b);
         }
         /// <summary>
         /// The inverse of cl: it packs a Color back into the 0x00BBGGRR layout and drops alpha, so
@@ -136,9 +132,9 @@ namespace baseclass
         /// </summary>
         public static bool query_right(string userdj,int num)//权限,dj:等级，num处理，t:true权限，false无权限
         {
-            string id1;
-            id1 = userdj.Substring(num,1);
-            if (id1 == "1")
+            string digit;
+            digit = userdj.Substring(num,1);
+            if (digit == "1")
             {
                 return true;
             }
