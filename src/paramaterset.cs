@@ -224,18 +224,18 @@ namespace baseclass
         /// </summary>
         public static double ToFixed(double d, int s)//位数舍掉后面的
         {
-            double nvar_temp = System.Math.Pow(10, s);
+            double scale = System.Math.Pow(10, s);
             // For negative input the fraction is negative, so Ceiling moves it toward zero.
             // Example: -3.149 with s=2 gives -3 + Ceiling(-14.9)/100 = -3.14.
             // The fraction is scaled in decimal, where 12.35 stays exact, so Floor loses no unit
             // to binary error.
             if (d < 0)
             {
-                return System.Math.Truncate(d) + (double)(System.Math.Ceiling(((decimal)d - System.Math.Truncate((decimal)d)) * (decimal)nvar_temp) / (decimal)nvar_temp);
+                return System.Math.Truncate(d) + (double)(System.Math.Ceiling(((decimal)d - System.Math.Truncate((decimal)d)) * (decimal)scale) / (decimal)scale);
             }
             else
             {
-                return System.Math.Truncate(d) + (double)(System.Math.Floor(((decimal)d - System.Math.Truncate((decimal)d)) * (decimal)nvar_temp) / (decimal)nvar_temp);
+                return System.Math.Truncate(d) + (double)(System.Math.Floor(((decimal)d - System.Math.Truncate((decimal)d)) * (decimal)scale) / (decimal)scale);
             }
 
         }
@@ -370,22 +370,22 @@ namespace baseclass
         {
             // For s>0 this is half of one unit at decimal s-1: s=1 gives 0.5, s=2 gives 0.05, s=3
             // gives 0.005.
-            double vnpdl = 0.5;
+            double halfstep = 0.5;
             if (s > 3 || s < 0)
             {
                 return d;
             }
-            double ps;
+            double whole;
             switch (s)
             {
 
-                case 0: vnpdl = 5;
+                case 0: halfstep = 5;
                     break;
-                case 1: vnpdl = 0.5;
+                case 1: halfstep = 0.5;
                     break;
-                case 2: vnpdl = 0.05;
+                case 2: halfstep = 0.05;
                     break;
-                case 3: vnpdl = 0.005;
+                case 3: halfstep = 0.005;
                     break;
                 default:
                     break;
@@ -396,25 +396,25 @@ namespace baseclass
             // 12.35 keeps its step although 12.3 + 0.05 is a little above 12.35 in double.
             if (s > 0)
             {
-                if ((decimal)(ToFixed(d, s - 1) + vnpdl) > (decimal)ToFixed(d, s))
+                if ((decimal)(ToFixed(d, s - 1) + halfstep) > (decimal)ToFixed(d, s))
                 {
                     return ToFixed(d, s - 1);
                 }
                 else
                 {
-                    return ToFixed(d, s - 1) + vnpdl;
+                    return ToFixed(d, s - 1) + halfstep;
                 }
             }
             else//个位，5块舍入
             {
-                ps = System.Math.Truncate(d);
-                if ((ps / 10) >= ToFixed(ps / 10, 0) + 0.5)
+                whole = System.Math.Truncate(d);
+                if ((whole / 10) >= ToFixed(whole / 10, 0) + 0.5)
                 {
-                    return (ToFixed(ps / 10, 0) + 0.5) * 10;
+                    return (ToFixed(whole / 10, 0) + 0.5) * 10;
                 }
                 else
                 {
-                    return ToFixed(ps / 10, 0) * 10;
+                    return ToFixed(whole / 10, 0) * 10;
                 }
             }
         }
@@ -435,10 +435,10 @@ namespace baseclass
                         System.IO.Directory.CreateDirectory(Application.StartupPath + "/log");
                     }
 
-                    StreamWriter sr = new StreamWriter(Application.StartupPath + "/log/" + DateTime.Now.ToString("yyyyMMdd") + "log.txt", true);
+                    StreamWriter sw = new StreamWriter(Application.StartupPath + "/log/" + DateTime.Now.ToString("yyyyMMdd") + "log.txt", true);
                     // The extra "\r\n" adds a blank line after each entry.
-                    sr.WriteLine(DateTime.Now.ToString() + "##" + line + "\r\n");
-                    sr.Close();
+                    sw.WriteLine(DateTime.Now.ToString() + "##" + line + "\r\n");
+                    sw.Close();
                     // Pruning runs after every write, so each write removes at most one surplus
                     // file.
                     LogDel();
@@ -453,28 +453,28 @@ namespace baseclass
         /// </summary>
         public static void LogDel()
         {
-            int cnt15 = 0;
-            int cntx = 0;
+            int oldest = 0;
+            int filedate = 0;
 
             try
             {
                 string[] logname = System.IO.Directory.GetFiles(Application.StartupPath + "/log/", "*log.txt");
                 // The date number is read from the file name, not the file time. That only works
                 // because NoteSaver names files yyyyMMdd first.
-                cnt15 = Convert.ToInt32(System.IO.Path.GetFileName(logname[0]).Substring(0, 8));
+                oldest = Convert.ToInt32(System.IO.Path.GetFileName(logname[0]).Substring(0, 8));
                 if (logname.Length > 15)
                 {
                     for (int i = 0; i < logname.Length; i++)
                     {
-                        cntx = Convert.ToInt32(System.IO.Path.GetFileName(logname[i]).Substring(0, 8));
-                        if (cntx < cnt15)
+                        filedate = Convert.ToInt32(System.IO.Path.GetFileName(logname[i]).Substring(0, 8));
+                        if (filedate < oldest)
                         {
-                            cnt15 = cntx;
+                            oldest = filedate;
                         }
                     }
                     // The path is rebuilt from the number, so it only matches files named in
                     // NoteSaver's exact pattern.
-                    System.IO.File.Delete(System.Windows.Forms.Application.StartupPath + "/log/" + cnt15.ToString() + "log.txt");
+                    System.IO.File.Delete(System.Windows.Forms.Application.StartupPath + "/log/" + oldest.ToString() + "log.txt");
                 }
             }
             catch (Exception ex) { ex.ToString(); }
