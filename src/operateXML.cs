@@ -166,8 +166,7 @@ namespace baseclass
                      {
                          foreach(XmlNode node in xmlnode.ChildNodes[i].ChildNodes)
                          {
-                             DataRowCollection rowcoll = dtresult.Rows;
-                             rowcoll.Add(new object[]{node.InnerText.ToString()});
+                             dtresult.Rows.Add(new object[]{node.InnerText.ToString()});
                          }
                      }
                 }
@@ -195,8 +194,7 @@ namespace baseclass
                     {
                         foreach (XmlNode node in xmlnode.ChildNodes[i].ChildNodes)
                         {
-                            DataRowCollection rowcoll = dtresult.Rows;
-                            rowcoll.Add(new object[] { node.InnerText.ToString() });
+                            dtresult.Rows.Add(new object[] { node.InnerText.ToString() });
                         }
                     }
                 }
@@ -459,10 +457,9 @@ namespace baseclass
             dtresult.Columns.Add("过磅类型");
              for (int i = 0; i < xmlnode.ChildNodes.Count; i++)
             {
-                 DataRowCollection rowcoll = dtresult.Rows;
                  // Every child needs a kind attribute. Rows follow document order, and duplicate
                  // kinds give duplicate rows.
-                 rowcoll.Add(new object[] { xmlnode.ChildNodes[i].Attributes["kind"].Value.ToString().Trim() });
+                 dtresult.Rows.Add(new object[] { xmlnode.ChildNodes[i].Attributes["kind"].Value.ToString().Trim() });
             }
              return dtresult;
         }
@@ -494,8 +491,7 @@ namespace baseclass
             XmlNode xmlnode = doc.DocumentElement;
             for (int i = 0; i < xmlnode.ChildNodes.Count; i++)
             {
-                DataRowCollection rowcoll = dtresult.Rows;
-                rowcoll.Add(new object[] { xmlnode.ChildNodes[i].Attributes["kind"].Value.Trim().ToString() });
+                dtresult.Rows.Add(new object[] { xmlnode.ChildNodes[i].Attributes["kind"].Value.Trim().ToString() });
             }
             return dtresult;
         }
@@ -513,8 +509,7 @@ namespace baseclass
                 // returned: the whole concatenated text of the first match.
                 if (xmlnode.ChildNodes[i].Attributes["kind"].Value.Trim().ToString() == kind)
                 {
-                    DataRowCollection rowcoll = dtresult.Rows;
-                    rowcoll.Add(new object[] { xmlnode.ChildNodes[i].InnerText.Trim().ToString() });
+                    dtresult.Rows.Add(new object[] { xmlnode.ChildNodes[i].InnerText.Trim().ToString() });
                     break;
                 }
             }

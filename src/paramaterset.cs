@@ -333,8 +333,7 @@ namespace baseclass
             double d = Convert.ToDouble(ls_value);
             if (gs_jingdu)
             {
-                double temp = ToRound(d, s);
-                return temp.ToString();
+                return ToRound(d, s).ToString();
             }
             else
             {
