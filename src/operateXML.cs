@@ -390,14 +390,14 @@ namespace baseclass
                 xmlattr.Value = gbkind;
                 node.Attributes.Append(xmlattr);
                 xmlnode.AppendChild(node);
-                XmlNode nodechild = doc.CreateElement("height");
-                nodechild.InnerText = dh;
-                node.AppendChild(nodechild);
+                XmlNode nodeheight = doc.CreateElement("height");
+                nodeheight.InnerText = dh;
+                node.AppendChild(nodeheight);
                 // The element name "widht" must stay as written, because readsize looks up exactly
                 // "widht" and would get null for any other spelling.
-                XmlNode nodepaper = doc.CreateElement("widht");
-                nodepaper.InnerText = dw;
-                node.AppendChild(nodepaper);
+                XmlNode nodewidth = doc.CreateElement("widht");
+                nodewidth.InnerText = dw;
+                node.AppendChild(nodewidth);
 
                 doc.Save(path);
             }
@@ -426,7 +426,7 @@ namespace baseclass
             return strsize;
         }
         //删除xml文件中的节点
-        public static void delete_node_new(string path, string papername)
+        public static void delete_node_new(string path, string gbkind)
         {
             if (xmlfile_exist(path))
             {
@@ -440,7 +440,7 @@ namespace baseclass
                     // Comparison here is exact with no Trim, unlike the lookups elsewhere, so " A"
                     // and "A" count as different kinds. Every child must carry a kind attribute or
                     // this throws.
-                    if (node.Attributes["kind"].Value.ToString()== papername)
+                    if (node.Attributes["kind"].Value.ToString()== gbkind)
                         xmlnode.RemoveChild(node);
                 }
 
@@ -466,7 +466,7 @@ namespace baseclass
         //获取bdgs表
         public static Dictionary<string, string> get_table_bdgs(string path)
         {
-            Dictionary<string, string> dtresult = new Dictionary<string, string>();
+            Dictionary<string, string> dicresult = new Dictionary<string, string>();
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
             XmlNode xmlnode = doc.DocumentElement;
@@ -474,12 +474,12 @@ namespace baseclass
             {
                 // Only the first entry of a kind is kept, so later duplicates never replace it or
                 // raise from Dictionary.Add. Keys and values are trimmed.
-                if(!dtresult.ContainsKey(xmlnode.ChildNodes[i].Attributes["kind"].Value.Trim()))
+                if(!dicresult.ContainsKey(xmlnode.ChildNodes[i].Attributes["kind"].Value.Trim()))
                 {
-                    dtresult.Add(xmlnode.ChildNodes[i].Attributes["kind"].Value.Trim(), xmlnode.ChildNodes[i]["bdgs"].InnerText.Trim());
+                    dicresult.Add(xmlnode.ChildNodes[i].Attributes["kind"].Value.Trim(), xmlnode.ChildNodes[i]["bdgs"].InnerText.Trim());
                 }
             }
-            return dtresult;
+            return dicresult;
         }
         //获取过磅单格式表
         public static DataTable get_table_gbkind(string path)
